@@ -64,11 +64,7 @@ namespace CryptoSystem_NuGetPackage.Tests
 
         private static void AssertHistoryArrives<T>(T sent, Func<T, Dictionary<string, List<decimal>>> history)
         {
-            var received = history(Bus.RoundTrip(sent));
-
-            Assert.Equal(new[] { "BTC", "ETH" }, received.Keys.OrderBy(k => k));
-            Assert.Equal(new[] { 3m, 1.5m, 2m }, received["BTC"]);
-            Assert.Equal(new[] { 0.1m, 0.3m }, received["ETH"]);
+            Assert.Equal(History(), history(Bus.RoundTrip(sent)));
         }
     }
 
